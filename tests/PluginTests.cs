@@ -35,6 +35,7 @@ public class PluginTests
     public void UnloadLeavesTheGameSpeed()
     {
         plugin.Method("Awake").GetValue();
+        Assert.Equal(1f, GrabProp());
         plugin.Method("OnDestroy").GetValue();
         Assert.Equal(0.3f, GrabProp());
         Assert.Contains("has unloaded", log.ToString());
